@@ -1,0 +1,9 @@
+namespace Lanbezo.ITproWork.Core.Classes
+{
+    public enum Interval
+    {
+        Minutes,
+        Hours,
+        Days,
+    }
+}

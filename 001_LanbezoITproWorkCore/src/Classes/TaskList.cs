@@ -1,0 +1,12 @@
+using Lanbezo.Utilities;
+
+namespace Lanbezo.ITproWork.Core.Classes
+{
+    public class TaskList : ExtensionList<Task>
+    {
+        public TaskList()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Lanbezo.ITproWork.Core.Interfaces
+{
+    public interface ITaskControl
+    {
+        void LoadFromTask();
+        void SaveToTask();
+    }
+}

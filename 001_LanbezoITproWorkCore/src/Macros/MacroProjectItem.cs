@@ -1,0 +1,10 @@
+using System;
+using Lanbezo.Utilities;
+
+namespace Lanbezo.ITproWork.Core.Macros
+{
+    [Serializable, Iconless]
+    public class MacroProjectItem : Extension
+    {     
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Linq;
+using Lanbezo.Utilities;
+
+namespace Lanbezo.ITproWork.Core.Macros.ProjectItems
+{
+    [Serializable,Iconless]
+    public class ExpressionProjectItem : MacroProjectItem
+    {
+        public string Language { get; set; }
+        public string Source { get; set; }
+
+        public string GetSource()
+        {
+            return GetSource(this.Source);
+        }
+
+        public string GetSource(string s)
+        {
+
+            string code = s;
+
+            if (!code.Contains("return "))
+            {
+                if (code.Trim().EndsWith(";"))
+                {
+                    code = code.TrimEnd();
+                    code = code.Substring(0, code.Length - 1);
+                }
+                int i = code.LastIndexOf(';');
+                if (i != -1)
+                    code = code.Insert(i + 1, "return ");
+                else
+                    code = "return " + code;
+            }
+
+            if (!code.Trim().EndsWith(";"))
+                code += ";";
+
+            string src = @"using System; 
+using System.Collections.Generic; 
+using System.Text; 
+using System.Text.RegularExpressions; 
+using System.Linq;
+using System.Data.Linq;
+using ScrapePro.Core;
+using ScrapePro.Core.Runtime;
+using ScrapePro.Core.Macros;
+using ScrapePro.WebBrowser.Base;
+                  
+namespace ScrapePro.Core.Macros.Runtime 
+{
+    public class Evaluator : Macro
+    {
+        public object Eval(object value, object[] values) 
+        {
+            " + code +
+                    @"                    
+        }        
+    }
+}
+";
+            return src;
+        }
+    }
+}

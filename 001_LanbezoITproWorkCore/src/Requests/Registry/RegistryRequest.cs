@@ -1,0 +1,12 @@
+using Lanbezo.ITproWork.Core.Classes;
+using Lanbezo.ITproWork.Core.Helpers.Registry;
+using System.Xml.Serialization;
+using Lanbezo.ITproWork.Core.Requests.Database;
+
+namespace Lanbezo.ITproWork.Core.Requests.Registry
+{
+    public abstract class RegistryRequest : Request
+    {
+        public string KeyName { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+using Lanbezo.Utilities;
+
+namespace Lanbezo.ITproWork.Core.Tasks
+{
+    public class BugStep
+    {
+        public string Text { get; set; }
+
+        public BugStep()
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using Lanbezo.ITproWork.Core.Classes;
+using Lanbezo.ITproWork.Core.TaskControls;
+using Lanbezo.ITproWork.Core.TaskProperties;
+
+namespace Lanbezo.ITproWork.Core.Tasks
+{
+    public class ConfigurationTask : Task
+    {
+        public ConfigurationTask()
+        {
+            Name = "Configuration Task";
+
+            Tags = "configuration";
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using Lanbezo.ITproWork.Core.Classes;
+using Lanbezo.ITproWork.Core.TaskControls;
+using Lanbezo.ITproWork.Core.TaskProperties;
+
+namespace Lanbezo.ITproWork.Core.Tasks
+{
+    public class IntegrationTask : Task
+    {
+        public IntegrationTask()
+        {
+            Name = "Integration Task";
+
+            Tags = "integration";
+        }
+    }
+}
