@@ -53,7 +53,7 @@ namespace Lanbezo.Utilities
             }
         }
 
-        public static void SetTabTitleNumber(TabPage tabPage, int number)
+        public static void SetTabTitleNumber(this TabPage tabPage, int number)
         {
             var title = tabPage.Text;
 

@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Lanbezo.ITproWork.Core.Controls
@@ -70,6 +71,7 @@ namespace Lanbezo.ITproWork.Core.Controls
                     if (ic != null)
                     {
                         ctrl = (Control)ic;
+                        ic.InitResponse(response);
                     }
                 }
                 else
@@ -120,12 +122,15 @@ namespace Lanbezo.ITproWork.Core.Controls
         }
 
         /// <summary>
-        /// Walks only the panel's direct children. Each child that implements IResponseInputControl
-        /// and has a Response in Tag receives FillResponse.
+        /// The panel's children are ResponseControl wrappers, and the content controls sit in their
+        /// body panels. Each content control that implements IResponseInputControl and has a
+        /// Response in Tag receives FillResponse.
         /// </summary>
         public void FillResponses()
         {
-            foreach (Control ctrl in panel_Responses.Controls)
+            foreach (Control ctrl in panel_Responses.Controls.Cast<Control>()
+                .SelectMany(wrapper => wrapper.Controls.Cast<Control>())
+                .SelectMany(panel => panel.Controls.Cast<Control>()))
             {
                 if (ctrl is IResponseInputControl)
                 {

@@ -561,6 +561,7 @@ namespace Lanbezo.ITproWork.Core.Data
                 TaskXml = Utilities.Utils.SerializeObject(task),
                 Price = task.Pricing.ToString()
             };
+            taskData.InitFromTask(task);
             return taskData;
         }
     }

@@ -52,7 +52,7 @@ namespace Lanbezo.ITproWork.Core.Macros
 
                 var cu = new CodeSnippetCompileUnit(macroProject.GetMainSource());
                 results = provider.CompileAssemblyFromDom(compilerParams, cu);
-                if (results.Errors.Count > 0)
+                if (results.Errors.HasErrors)
                 {
                     foreach (CompilerError error in results.Errors)
                     {

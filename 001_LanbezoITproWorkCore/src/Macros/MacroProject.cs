@@ -88,7 +88,7 @@ namespace Lanbezo.ITproWork.Core.Macros
             RootNamespace = "Lanbezo.ITproWork.Core.Macros.Runtime";
             Items = new List<MacroProjectItem>();
             References = new StringCollection
-                { "System.dll", "System.Xml.dll", "System.Data.dll", "System.Data.Linq.dll", "System.Windows.Forms.dll", "WindowsBase.dll", "Lanbezo.ITproWork.Core.dll", Assembly.GetExecutingAssembly().Location };
+                { "System.dll", "System.Core.dll", "System.Xml.dll", "System.Data.dll", "System.Data.Linq.dll", "System.Windows.Forms.dll", "WindowsBase.dll", "Lanbezo.ITproWork.Core.dll", Assembly.GetExecutingAssembly().Location };
         }
 
         public MacroProject(string language, string source)

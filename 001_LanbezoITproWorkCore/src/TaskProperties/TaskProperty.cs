@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text;
 using Lanbezo.ITproWork.Core.Classes;
 using Lanbezo.Utilities;
@@ -6,6 +7,47 @@ using System.Drawing.Imaging;
 
 namespace Lanbezo.ITproWork.Core.TaskProperties
 {
+    public class TextTaskProperty : TaskProperty
+    {
+        public string Text { get; set; }
+    }
+
+    public class FileTaskProperty : TaskProperty
+    {
+        public string FileName { get; set; }
+        public byte[] Bytes { get; set; }
+
+        public FileTaskProperty()
+        {
+        }
+
+        public FileTaskProperty(string filePath)
+        {
+            FileName = Path.GetFileName(filePath);
+            Bytes = File.ReadAllBytes(filePath);
+        }
+
+        public FileTaskProperty(Stream stream, string fileName)
+        {
+            FileName = fileName;
+            var memoryStream = new MemoryStream();
+            stream.CopyTo(memoryStream);
+            Bytes = memoryStream.ToArray();
+        }
+    }
+
+    public class ImageFileTaskProperty : FileTaskProperty
+    {
+        public ImageFileTaskProperty()
+        {
+        }
+
+        public ImageFileTaskProperty(string filePath)
+            : base(filePath)
+        {
+        }
+    }
+
     public class SnippetTaskProperty : TextTaskProperty
     {
         public string Encoding { get; set; }

@@ -43,12 +43,17 @@ using System.Text;
 using System.Text.RegularExpressions; 
 using System.Linq;
 using System.Data.Linq;
-using ScrapePro.Core;
-using ScrapePro.Core.Runtime;
-using ScrapePro.Core.Macros;
-using ScrapePro.WebBrowser.Base;
+using System.Windows.Forms;
+using Lanbezo.ITproWork.Core;
+using Lanbezo.ITproWork.Core.Classes;
+using Lanbezo.ITproWork.Core.Common;
+using Lanbezo.ITproWork.Core.Interfaces;
+using Lanbezo.ITproWork.Core.Macros;
+using Lanbezo.ITproWork.Core.Requests;
+using Lanbezo.ITproWork.Core.Responses;
+using Lanbezo.ITproWork.Core.Tasks;
                   
-namespace ScrapePro.Core.Macros.Runtime 
+namespace Lanbezo.ITproWork.Core.Macros.Runtime 
 {
     public class Evaluator : Macro
     {

@@ -1,8 +1,6 @@
 using Lanbezo.ITproWork.Core.Classes;
 using Lanbezo.ITproWork.Core.Data;
 using System.Xml.Serialization;
-using Lanbezo.ITproWork.Core.RequestInputControls.Database;
-using Lanbezo.ITproWork.Core.RequestDisplayControls.Database;
 using Lanbezo.ITproWork.Core.Interfaces;
 using Lanbezo.ITproWork.Core.Tasks;
 

@@ -7,7 +7,6 @@ using Lanbezo.ITproWork.Core.RequestDisplayControls.Registry;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using Lanbezo.ITproWork.Core.Interfaces;
-using Lanbezo.ITproWork.Core.Tools;
 
 namespace Lanbezo.ITproWork.Core.Requests.Registry
 {

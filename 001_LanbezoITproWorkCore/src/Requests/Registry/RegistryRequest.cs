@@ -1,5 +1,4 @@
 using Lanbezo.ITproWork.Core.Classes;
-using Lanbezo.ITproWork.Core.Helpers.Registry;
 using System.Xml.Serialization;
 using Lanbezo.ITproWork.Core.Requests.Database;
 
