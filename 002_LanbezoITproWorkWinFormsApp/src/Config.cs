@@ -73,6 +73,7 @@ namespace Lanbezo.ITproWork.WinFormsApp
         {
             string fileName = FileName;
             string text = Utils.SerializeObject(Instance, GetExtraTypes());
+            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
             File.WriteAllText(fileName, text);
         }
         public static void Apply()
