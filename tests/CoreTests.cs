@@ -30,11 +30,6 @@ namespace ITproWork.Tests
             };
         }
 
-        internal static T[] Find<T>(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => Find<T>(c).Concat(c is T ? new[] { (T) (object) c } : new T[0])).ToArray();
-        }
-
         [Fact]
         public void TaskWithFileSnippetAndQuoteTravelsThroughTaskData()
         {
@@ -113,9 +108,9 @@ namespace ITproWork.Tests
 
             control.Init(request);
 
-            Assert.Equal(new[] { "Accept", "Deny" }, Find<ButtonRequestActionControl>(control).Select(b => b.Text).OrderBy(t => t));
-            Assert.Contains(Find<TextBox>(control), t => t.Text == "echo shown");
-            Find<ButtonRequestActionControl>(control).Single(b => b.Text == "Accept").PerformClick();
+            Assert.Equal(new[] { "Accept", "Deny" }, Ui.Find<ButtonRequestActionControl>(control).Select(b => b.Text).OrderBy(t => t));
+            Assert.Contains(Ui.Find<TextBox>(control), t => t.Text == "echo shown");
+            Ui.Find<ButtonRequestActionControl>(control).Single(b => b.Text == "Accept").PerformClick();
             Assert.Equal("shown", request.Responses.OfType<TextResponse>().Single().Text.Trim());
         }
 
@@ -127,7 +122,7 @@ namespace ITproWork.Tests
             var control = new RequestDisplayControl();
             control.Init(request);
 
-            Find<TextBox>(control).Single(t => !t.ReadOnly).Text = "typed answer";
+            Ui.Find<TextBox>(control).Single(t => !t.ReadOnly).Text = "typed answer";
             control.FillResponses();
 
             Assert.Equal("typed answer", request.Responses.Single().Text);

@@ -794,7 +794,6 @@ namespace Lanbezo.ITproWork.WinFormsApp
             this.toolStrip2.Size = new System.Drawing.Size(936, 27);
             this.toolStrip2.TabIndex = 1;
             this.toolStrip2.Text = "toolStrip2";
-            this.toolStrip2.Visible = false;
             // 
             // toolStripButton_ModifyTask
             // 

@@ -21,6 +21,7 @@ using System.ServiceModel;
 
 using log4net;
 using Lanbezo.ITproWork.Core.Classes;
+using Lanbezo.ITproWork.Core.Controls;
 using Lanbezo.ITproWork.Core.Data;
 using Lanbezo.ITproWork.Core.Requests.General;
 using Lanbezo.ITproWork.Core.Tasks;
@@ -90,9 +91,9 @@ namespace Lanbezo.ITproWork.WinFormsApp
             // receives an object and continues only when that object is a Request.
             UiUtils.AddTypesToDropDownButton<Request>(toolStripDropDownButton_CreateRequest, obj =>
                 {
-                    // Reads the selection of the Available tasks list, even though this drop-down
-                    // sits on the Active tasks toolbar.
-                    var task = GetSelectedTaskAvailable();
+                    // Reads the selection of the Active tasks list, whose toolbar this drop-down
+                    // sits on.
+                    var task = GetSelectedTaskActive();
                     if (task == null)
                     {
                         MessageBox.Show("No task selected.");
@@ -470,9 +471,11 @@ namespace Lanbezo.ITproWork.WinFormsApp
 
         private void InitWebServiceClient()
         {
-            // Both clients are created here, after everything else in Load has run.
+            // Both clients are created here, after everything else in Load has run, and then the
+            // three waits start.
             TaskServiceClient = new TaskServiceClient();
             TaskServiceDelegateClient = new Service<ITaskService>();
+            SubscribeToRequests();
         }
 
         /// <summary>
@@ -815,9 +818,9 @@ namespace Lanbezo.ITproWork.WinFormsApp
         {
             foreach (TabPage page in tabControl_RequestsReceived.TabPages)
             {
-                // Matches on page.Tag.ToString(), and the pages created in GetRequestUserTab hold
-                // the UserData object itself as their Tag.
-                if (page.Tag != null && page.Tag.ToString() == userId)
+                // The pages created in GetRequestUserTab hold the UserData object itself as their
+                // Tag, so the match is on its UserId.
+                if (page.Tag is UserData && ((UserData) page.Tag).UserId == userId)
                     return page;
             }
             return null;
@@ -912,6 +915,14 @@ namespace Lanbezo.ITproWork.WinFormsApp
             return task;
         }
 
+        private TaskData GetSelectedTaskActive()
+        {
+            if (listView_ActiveTasks.SelectedItems.Count != 1)
+                return null;
+            var task = listView_ActiveTasks.SelectedItems[0].Tag as TaskData;
+            return task;
+        }
+
         private RequestData CreateRequestData(Request request, int taskId)
         {
             // Stores the request's assembly-qualified type name together with its XML
@@ -944,8 +955,29 @@ namespace Lanbezo.ITproWork.WinFormsApp
             tabControl_RequestsReceived.Show();
         }
 
+        /// <summary>
+        /// Shows a response to a request that the user sent: each sent request has one tab in
+        /// tabControl_RequestsSent, found by the request's id or made from the request that the
+        /// service returns, holding a ResponseListControl of that request.
+        /// </summary>
         private void AddResponse(ResponseData response)
         {
+            TabPage requestTab = tabControl_RequestsSent.TabPages.Cast<TabPage>()
+                .FirstOrDefault(page => ((Request) page.Tag).RequestData.Id == response.RequestId);
+            if (requestTab == null)
+            {
+                RequestData requestData = null;
+                new Service<ITaskService>().Use(s => requestData = s.GetRequest(Program.Session, response.RequestId), "");
+                var request = requestData == null ? null : Request.FromRequestData(requestData);
+                if (request == null) return;
+                requestTab = new TabPage(request.DisplayName) {Tag = request};
+                requestTab.Controls.Add(new ResponseListControl {Dock = DockStyle.Fill});
+                tabControl_RequestsSent.TabPages.Add(requestTab);
+            }
+            var sentRequest = (Request) requestTab.Tag;
+            sentRequest.AddResponse(Response.FromResponseData(response));
+            ((ResponseListControl) requestTab.Controls[0]).Init(sentRequest);
+            tabControl_RequestsSent.SelectTab(requestTab);
         }
 
         #endregion

@@ -63,8 +63,13 @@ namespace Lanbezo.ITproWork.WinFormsApp
 			textBox_Title.Text = Task.Title;
 			textBox_Tags.Text = Task.Tags;
 			textBox_Description.Text = Task.Description;
-			numericUpDown_Pricing.Value = Task.Pricing.Amount;
-			comboBox_Currency.SelectedItem = Task.Pricing.CurrencyCode;
+			// A quote task (price 0, no currency) shows "request quote" checked, and the up-down and
+			// combo the price and currency that a new task starts with.
+			bool quote = Task.Pricing.Amount == 0 && string.IsNullOrEmpty(Task.Pricing.CurrencyCode);
+			checkBox_RequestQuote.Checked = quote;
+			Pricing pricing = quote ? new Pricing() : Task.Pricing;
+			numericUpDown_Pricing.Value = pricing.Amount;
+			comboBox_Currency.SelectedItem = pricing.CurrencyCode;
 			numericUpDown_Deadline.Value = Task.Deadline.Value;
 			Utils.SetEnumCombo(comboBox_Deadline, Task.Deadline.Interval);
 
