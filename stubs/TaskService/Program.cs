@@ -1,8 +1,10 @@
 // Stand-in for the task server, which can't be had here. Hosts TaskService on WSHttpBinding with
 // no security at the address given as the first argument (or the default one), prints that
-// address and runs until the process is stopped; it reads no standard input.
+// address and runs until the process is stopped; it reads no standard input. Every answer closes
+// its connection (see ConnectionCloser).
 using System;
 using System.Collections.ObjectModel;
+using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
@@ -36,7 +38,7 @@ namespace Lanbezo.ITproWork.StandIn
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             var service = new TaskService();
             var host = new ServiceHost(service, new Uri(address));
-            host.AddServiceEndpoint(typeof(ITaskService), binding, "");
+            host.AddServiceEndpoint(typeof(ITaskService), binding, "").Behaviors.Add(new ConnectionCloser());
             // Every pending wait holds a call open; the default limits would soon be reached.
             host.Description.Behaviors.Add(new ServiceThrottlingBehavior
             {
@@ -86,6 +88,50 @@ namespace Lanbezo.ITproWork.StandIn
 
             public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
             {
+            }
+        }
+
+        /// <summary>
+        /// Mono's HTTP listener closes a kept-alive connection after 15 s idle, while clients keep it
+        /// longer. A call sent on it just as it closes reaches the host with its socket closed; reading
+        /// the caller's address then throws on a pool thread and ends the process. Every answer
+        /// therefore carries "Connection: close": clients open a new connection per call and never
+        /// reuse an idle one.
+        /// </summary>
+        private class ConnectionCloser : IEndpointBehavior, IDispatchMessageInspector
+        {
+            public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters)
+            {
+            }
+
+            public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime)
+            {
+            }
+
+            public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+            {
+                endpointDispatcher.DispatchRuntime.MessageInspectors.Add(this);
+            }
+
+            public void Validate(ServiceEndpoint endpoint)
+            {
+            }
+
+            public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
+            {
+                return null;
+            }
+
+            public void BeforeSendReply(ref Message reply, object correlationState)
+            {
+                if (reply == null) return;
+                object property;
+                if (!reply.Properties.TryGetValue(HttpResponseMessageProperty.Name, out property))
+                {
+                    property = new HttpResponseMessageProperty();
+                    reply.Properties.Add(HttpResponseMessageProperty.Name, property);
+                }
+                ((HttpResponseMessageProperty) property).Headers[HttpResponseHeader.Connection] = "close";
             }
         }
     }
