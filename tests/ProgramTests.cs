@@ -423,9 +423,9 @@ namespace ITproWork.Tests
             string body = "<s:Envelope xmlns:s=\"http://www.w3.org/2003/05/soap-envelope\" xmlns:a=\"http://www.w3.org/2005/08/addressing\"><s:Header>"
                 + "<a:Action s:mustUnderstand=\"1\">http://tempuri.org/ITaskService/Logout</a:Action><a:MessageID>urn:uuid:" + Guid.NewGuid() + "</a:MessageID>"
                 + "<a:ReplyTo><a:Address>http://www.w3.org/2005/08/addressing/anonymous</a:Address></a:ReplyTo>"
-                + "<a:To s:mustUnderstand=\"1\">http://localhost:8744/ITproWork/TaskService</a:To></s:Header>"
+                + "<a:To s:mustUnderstand=\"1\">" + TestServer.Address + "</a:To></s:Header>"
                 + "<s:Body><Logout xmlns=\"http://tempuri.org/\"><session>x</session></Logout></s:Body></s:Envelope>";
-            using (var client = new TcpClient("localhost", 8744) { ReceiveTimeout = 10000 })
+            using (var client = new TcpClient("localhost", new Uri(TestServer.Address).Port) { ReceiveTimeout = 10000 })
             {
                 byte[] call = Encoding.UTF8.GetBytes("POST /ITproWork/TaskService HTTP/1.1\r\nHost: localhost\r\n"
                     + "Content-Type: application/soap+xml; charset=utf-8\r\nContent-Length: " + Encoding.UTF8.GetByteCount(body) + "\r\n\r\n" + body);

@@ -21,13 +21,15 @@ namespace ITproWork.Tests
     /// </summary>
     internal static class TestServer
     {
+        internal const string Address = "http://localhost:8744/ITproWork/TaskService";
+
         private static ServiceHost _host;
 
         internal static void Start()
         {
             if (_host != null) return;
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "ITproWork.Tests." + Guid.NewGuid()));
-            _host = Lanbezo.ITproWork.StandIn.Program.Start("http://localhost:8744/ITproWork/TaskService");
+            _host = Lanbezo.ITproWork.StandIn.Program.Start(Address);
             AppDomain.CurrentDomain.SetData("DefaultWCFEndPoint", "wsHttpBinding_ITaskService");
             Config.Load();
         }
