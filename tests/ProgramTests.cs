@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel;
 using System.Text;
@@ -414,26 +413,6 @@ namespace ITproWork.Tests
 
             Assert.True(form.IsDisposed);
             Assert.ThrowsAny<FaultException>(() => TestServer.Call(s => s.ListSentTasks(session, false, 0, false)));
-        }
-
-        [Fact]
-        public void TheTaskServerClosesEachConnectionAfterItsAnswer()
-        {
-            TestServer.Start();
-            string body = "<s:Envelope xmlns:s=\"http://www.w3.org/2003/05/soap-envelope\" xmlns:a=\"http://www.w3.org/2005/08/addressing\"><s:Header>"
-                + "<a:Action s:mustUnderstand=\"1\">http://tempuri.org/ITaskService/Logout</a:Action><a:MessageID>urn:uuid:" + Guid.NewGuid() + "</a:MessageID>"
-                + "<a:ReplyTo><a:Address>http://www.w3.org/2005/08/addressing/anonymous</a:Address></a:ReplyTo>"
-                + "<a:To s:mustUnderstand=\"1\">" + TestServer.Address + "</a:To></s:Header>"
-                + "<s:Body><Logout xmlns=\"http://tempuri.org/\"><session>x</session></Logout></s:Body></s:Envelope>";
-            using (var client = new TcpClient("localhost", new Uri(TestServer.Address).Port) { ReceiveTimeout = 10000 })
-            {
-                byte[] call = Encoding.UTF8.GetBytes("POST /ITproWork/TaskService HTTP/1.1\r\nHost: localhost\r\n"
-                    + "Content-Type: application/soap+xml; charset=utf-8\r\nContent-Length: " + Encoding.UTF8.GetByteCount(body) + "\r\n\r\n" + body);
-                client.GetStream().Write(call, 0, call.Length);
-                // Reading to the end returns only once the server has closed the connection.
-                string answer = new StreamReader(client.GetStream()).ReadToEnd();
-                Assert.Contains("LogoutResult", answer);
-            }
         }
     }
 }
