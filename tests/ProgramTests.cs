@@ -235,6 +235,12 @@ namespace ITproWork.Tests
             Ui.Find<ButtonRequestActionControl>(requests.Single(r => r.Request is ApplyRequest)).Single(b => b.Text == "Accept").PerformClick();
             using (new Dialogs(Dialogs.Press("OK")))
                 Ui.Field<ToolStripButton>(Ui.Find<UserTabPageControl>(userTab).Single(), "toolStripButton_SendResponses").PerformClick();
+            StopWaits(form);
+            TestServer.Call(s => s.Logout(owner));
+            var sentList = Ui.Field<ListView>(form, "listView_TasksSent");
+            sentList.Items[0].Selected = false;
+            using (new Dialogs(Dialogs.Press("OK")))
+                sentList.Items[0].Selected = true;
             Dispose(form);
 
             Assert.Equal(taskId, TestServer.Call(s => s.ListActiveTasks(worker, false, 0, false)).Single().Id);

@@ -18,8 +18,8 @@ namespace Lanbezo.ITproWork.WinFormsApp
             {
                 assemblyLocation = Assembly.GetExecutingAssembly().Location;
             }
-            var startupKey = Registry.CurrentUser.CreateSubKey(RUN_LOCATION);
-            startupKey.SetValue(keyName, '"' + assemblyLocation + "\" /minimized");
+            using (var startupKey = Registry.CurrentUser.CreateSubKey(RUN_LOCATION))
+                startupKey.SetValue(keyName, '"' + assemblyLocation + "\" /minimized");
         }
 
         public static bool IsAutoStartEnabled(string keyName = "", string assemblyLocation = "")
@@ -32,20 +32,21 @@ namespace Lanbezo.ITproWork.WinFormsApp
             {
                 assemblyLocation = Assembly.GetExecutingAssembly().Location;
             }
-            var startupKey = Registry.CurrentUser.OpenSubKey(RUN_LOCATION);
-
-            if (startupKey == null)
+            using (var startupKey = Registry.CurrentUser.OpenSubKey(RUN_LOCATION))
             {
-                return false;
-            }
-            else
-            {
-                var value = (string)startupKey.GetValue(keyName);
-                if (value == null)
+                if (startupKey == null)
                 {
                     return false;
                 }
-                return value.StartsWith('"' + assemblyLocation + '"');
+                else
+                {
+                    var value = (string)startupKey.GetValue(keyName);
+                    if (value == null)
+                    {
+                        return false;
+                    }
+                    return value.StartsWith('"' + assemblyLocation + '"');
+                }
             }
         }
 
@@ -57,8 +58,8 @@ namespace Lanbezo.ITproWork.WinFormsApp
                 {
                     keyName = Assembly.GetExecutingAssembly().GetName().Name;
                 }
-                var startupKey = Registry.CurrentUser.CreateSubKey(RUN_LOCATION);
-                startupKey.DeleteValue(keyName);
+                using (var startupKey = Registry.CurrentUser.CreateSubKey(RUN_LOCATION))
+                    startupKey.DeleteValue(keyName);
             }
         }
     }

@@ -320,7 +320,7 @@ namespace Lanbezo.ITproWork.WinFormsApp
                 Task taskObject = null;
                 // The wait cursor is shown only while the task is fetched and converted. The block
                 // ends before the dialog opens.
-                using (Cursor uc = Cursors.WaitCursor, c = Cursor.Current = Cursors.WaitCursor)
+                Cursor.Current = Cursors.WaitCursor;
                 {
                     // Replaces the list's TaskData with a fresh copy from the service. The lambda
                     // reads the old Id before the assignment takes effect. A null result makes the
@@ -683,7 +683,7 @@ namespace Lanbezo.ITproWork.WinFormsApp
                 // Clears the list before fetching, so if the call fails the list stays empty and
                 // an error message is shown.
                 listView_TasksSent.Items.Clear();
-                using (Cursor uc = Cursors.WaitCursor, c = Cursor.Current = Cursors.WaitCursor)
+                Cursor.Current = Cursors.WaitCursor;
                 {
                     TaskData[] tasks = null;
                     new Service<ITaskService>().Use(s => tasks = s.ListSentTasks(Program.Session, false, 0, false), "");
@@ -731,7 +731,7 @@ namespace Lanbezo.ITproWork.WinFormsApp
             try
             {
                 listView_ActiveTasks.Items.Clear();
-                using (Cursor uc = Cursors.WaitCursor, c = Cursor.Current = Cursors.WaitCursor)
+                Cursor.Current = Cursors.WaitCursor;
                 {
                     TaskData[] tasks = null;
                     new Service<ITaskService>().Use(s => tasks = s.ListActiveTasks(Program.Session, false, 0, false), "");
@@ -763,7 +763,7 @@ namespace Lanbezo.ITproWork.WinFormsApp
             try
             {
                 listView_TasksAvailable.Items.Clear();
-                using (Cursor uc = Cursors.WaitCursor, c = Cursor.Current = Cursors.WaitCursor)
+                Cursor.Current = Cursors.WaitCursor;
                 {
                     TaskData[] tasks = null;
                     new Service<ITaskService>().Use(s => tasks = s.ListAvailableTasks(Program.Session, false, 0, false), "");
@@ -949,9 +949,17 @@ namespace Lanbezo.ITproWork.WinFormsApp
             }
             RequestData[] requests = null;
             // Fetches the selected task's requests, always with true and 0 as the extra arguments,
-            // and empties the first request's user tab before adding them.
-            new Service<ITaskService>().Use(s => requests = s.ListTaskRequests(Program.Session, task.Id, true, 0), "");
-            AddRequests(requests, true);
+            // and empties the first request's user tab before adding them. A failed call is shown
+            // and adds nothing.
+            try
+            {
+                new Service<ITaskService>().Use(s => requests = s.ListTaskRequests(Program.Session, task.Id, true, 0), "");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            if (requests != null) AddRequests(requests, true);
             tabControl_RequestsReceived.Show();
         }
 

@@ -55,7 +55,7 @@ namespace Lanbezo.ITproWork.WinFormsApp
 
             au.AutoDownload = true;
             au.AutoRestart = false;
-            au.ConfigUrl = "http://www.updates.example/install/ITproWork.UpdateVersion.xml";
+            au.ConfigUrl = "https://www.updates.example/install/ITproWork.UpdateVersion.xml";
             au.Executable = true;
             au.DownloadForm = new UpdateForm(au);
             au.RestartForm = new UpdateRestartForm(au);

@@ -56,9 +56,9 @@ namespace Lanbezo.ITproWork.WinFormsApp
 
 			Task = task;
 
-			// An empty Id gives a "Create" caption; the OK handler also counts an Id of "0" as new
-			// when choosing between AddTask and ModifyTask.
-			Text = string.IsNullOrEmpty(task.Id) ? "Create " + task.Name : "Modify " + task.Name;
+			// An empty Id or an Id of "0" gives a "Create" caption, as the OK handler counts both as
+			// new when choosing between AddTask and ModifyTask.
+			Text = string.IsNullOrEmpty(task.Id) || task.Id == "0" ? "Create " + task.Name : "Modify " + task.Name;
 
 			textBox_Title.Text = Task.Title;
 			textBox_Tags.Text = Task.Tags;
@@ -157,7 +157,6 @@ namespace Lanbezo.ITproWork.WinFormsApp
 					var taskData = TaskData.FromTask(Task);
 					taskData.User = Program.UserId;
 
-					using (Cursors.WaitCursor)
 					{
 						if (newTask)
 						{
@@ -416,6 +415,10 @@ namespace Lanbezo.ITproWork.WinFormsApp
 						{
 							AddImageToList(image, imageFileTaskProperty);
 						}
+						else
+						{
+							image.Dispose();
+						}
 					}
 					catch (Exception ex)
 					{
@@ -458,6 +461,8 @@ namespace Lanbezo.ITproWork.WinFormsApp
 						var taskProperty = pictureBox.Tag as TaskProperty;
 						Task.Properties.Remove(taskProperty);
 						pictureBox.Parent.Controls.Remove(pictureBox);
+						pictureBox.Image.Dispose();
+						pictureBox.Dispose();
 						SetImageTabTitle();
 					}
 				}
@@ -542,9 +547,14 @@ namespace Lanbezo.ITproWork.WinFormsApp
 		{
 			if (listView_Snippets.SelectedItems.Count >= 1)
 			{
-				var taskProperty = listView_Snippets.SelectedItems[0].Tag as SnippetTaskProperty;
+				ListViewItem item = listView_Snippets.SelectedItems[0];
+				var taskProperty = item.Tag as SnippetTaskProperty;
 				var snippetForm = new SnippetForm(taskProperty);
-				snippetForm.ShowDialog();
+				if (snippetForm.ShowDialog() == DialogResult.OK)
+				{
+					item.Text = taskProperty.Text;
+					item.SubItems[1].Text = taskProperty.Text.Length.ToString();
+				}
 			}
 		}
 
