@@ -137,6 +137,8 @@ namespace ITproWork.Tests
             var host = new MacroHost(context, new MacroProject("C#", "return Context.Id == Guid.Empty ? 0 : 6 * 7;", "", "", "object"));
 
             Assert.Equal(42, host.Run(false));
+            var saved = (MacroProject) Utils.DeSerializeObject(typeof(MacroProject), Utils.SerializeObject(host.MacroProject), null);
+            Assert.Equal(42, new MacroHost(context, saved).Run(false));
         }
     }
 }

@@ -37,6 +37,7 @@ namespace Lanbezo.ITproWork.Core.Common
             if (control == null || string.IsNullOrEmpty(tooltip)) return;
             ToolTip t = new ToolTip();
             t.SetToolTip(control, tooltip);
+            control.Disposed += (sender, e) => t.Dispose();
         }
     }
 }

@@ -56,8 +56,10 @@ namespace Lanbezo.ITproWork.Core.Controls
         private void DisplayRequest()
         {
             // Clearing first means a later Init with another request replaces the body control
-            // instead of stacking a second one beside it.
-            panel_Request.Controls.Clear();
+            // instead of stacking a second one beside it; the old one is disposed, which also
+            // takes it out of the panel.
+            while (panel_Request.Controls.Count > 0)
+                panel_Request.Controls[0].Dispose();
             IRequestDisplayControl ctrl = Request.CreateDisplayControl();
             if (ctrl != null)
             {

@@ -3,6 +3,7 @@
  * the user confirms with Yes, the button asks the owning list control to drop the response.
  */
 using Lanbezo.ITproWork.Core.Classes;
+using Lanbezo.ITproWork.Core.Common;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -29,9 +30,8 @@ namespace Lanbezo.ITproWork.Core.Controls
             Tag = response;
             this.label_Title.Text = response.DisplayName;
 
-            // A new ToolTip is created on every Init call to attach the hint to the remove button.
-            var toolTip = new ToolTip();
-            toolTip.SetToolTip(button_Remove, "Remove this response");
+            // The hint's ToolTip is disposed together with the remove button.
+            button_Remove.SetToolTip("Remove this response");
         }
 
         #region Event Handler

@@ -48,8 +48,10 @@ namespace Lanbezo.ITproWork.Core.Controls
             , bool headerOnly = false)
         {
             Request = request;
+            // A full rebuild disposes the old wrappers, which also takes them out of the panel.
             if (!headerOnly)
-                panel_Responses.Controls.Clear();
+                while (panel_Responses.Controls.Count > 0)
+                    panel_Responses.Controls[0].Dispose();
             // This return comes after the clear, so a null request or list leaves an empty panel
             // and the status label unchanged.
             if (request == null || request.Responses == null)

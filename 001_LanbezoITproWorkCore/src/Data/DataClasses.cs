@@ -37,8 +37,8 @@ namespace Lanbezo.ITproWork.Core.Data
             Id = Convert.ToInt32(dataReader["taskworker_id"]);
             TaskId = Convert.ToInt32(dataReader["taskworker_task_id"]);
             ApplyRequestId = Convert.ToInt32(dataReader["taskworker_applyrequest_id"]);
-            Created = dataReader["task_created"] as DateTime?;
-            Deleted = dataReader["task_deleted"] as DateTime?;
+            Created = dataReader["taskworker_created"] as DateTime?;
+            Deleted = dataReader["taskworker_deleted"] as DateTime?;
             User = new UserData(dataReader);
         }
     }
@@ -122,9 +122,13 @@ namespace Lanbezo.ITproWork.Core.Data
                     : "select * from [Users] where user_username=@username and user_deleted is null";
             SqlCommand command = new SqlCommand(sqlCmd, conn);
             command.Parameters.AddWithValue("username", userNameOrEmail);
-            SqlDataReader dataReader = command.ExecuteReader();
-            InitFromReader(dataReader);
-            dataReader.Close();
+            using (SqlDataReader dataReader = command.ExecuteReader())
+            {
+                if (dataReader.Read())
+                {
+                    InitFromReader(dataReader);
+                }
+            }
         }
 
         public UserData(SqlDataReader dataReader)
@@ -156,11 +160,11 @@ namespace Lanbezo.ITproWork.Core.Data
         public void AddParameters(SqlParameterCollection sqlParameterCollection)
         {
             sqlParameterCollection.AddWithValue("userid", UserId);
-            sqlParameterCollection.AddWithValue("company", Company);
-            sqlParameterCollection.AddWithValue("country", Country);
-            sqlParameterCollection.AddWithValue("city", City);
-            sqlParameterCollection.AddWithValue("zipcode", ZipCode);
-            sqlParameterCollection.AddWithValue("address", Address);
+            sqlParameterCollection.AddWithValue("company", Company ?? "");
+            sqlParameterCollection.AddWithValue("country", Country ?? "");
+            sqlParameterCollection.AddWithValue("city", City ?? "");
+            sqlParameterCollection.AddWithValue("zipcode", ZipCode ?? "");
+            sqlParameterCollection.AddWithValue("address", Address ?? "");
             sqlParameterCollection.AddWithValue("email", Email);
             sqlParameterCollection.AddWithValue("firstname", FirstName ?? "");
             sqlParameterCollection.AddWithValue("lastname", LastName ?? "");
@@ -267,7 +271,7 @@ namespace Lanbezo.ITproWork.Core.Data
         {
             sqlParameterCollection.AddWithValue("id", Id);
             sqlParameterCollection.AddWithValue("task", TaskId);
-            sqlParameterCollection.AddWithValue("user", User);
+            sqlParameterCollection.AddWithValue("user", User == null ? (object) DBNull.Value : User.UserId);
             sqlParameterCollection.AddWithValue("text", Text ?? "");
             sqlParameterCollection.AddWithValue("type", RequestType);
             sqlParameterCollection.AddWithValue("xml", RequestXml);
@@ -507,13 +511,14 @@ namespace Lanbezo.ITproWork.Core.Data
                 string sqlCmd = "select * from [TaskWorkers] w, [Users] u where taskworker_task_id=@task_id and taskworker_deleted is null and w.taskworker_user=u.user_id order by taskworker_user";
                 SqlCommand command = new SqlCommand(sqlCmd, sqlConnection);
                 command.Parameters.AddWithValue("task_id", taskId);
-                SqlDataReader dataReader = command.ExecuteReader();
-                while (dataReader.Read())
+                using (SqlDataReader dataReader = command.ExecuteReader())
                 {
-                    var worker = new TaskWorkerData(dataReader);
-                    workers.Add(worker);
+                    while (dataReader.Read())
+                    {
+                        var worker = new TaskWorkerData(dataReader);
+                        workers.Add(worker);
+                    }
                 }
-                dataReader.Close();
                 return workers;
             }
             catch (Exception ex)

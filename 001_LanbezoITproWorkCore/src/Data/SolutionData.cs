@@ -70,16 +70,19 @@ namespace Lanbezo.ITproWork.Core.Data
             {
                 if (Id == 0) return false;
                 string cmdText = "select r.* from [Requests] r,[SolutionRequests] sr where request_id=solutionrequest_request_id and solutionrequest_solution_id=@id and solution_deleted is null and solutionrequest_deleted is null";
-                SqlCommand command = new SqlCommand(cmdText, conn);
-                command.Parameters.AddWithValue("id", Id);
-
-                SqlDataReader dataReader = command.ExecuteReader();
-                while (dataReader.Read())
+                using (SqlCommand command = new SqlCommand(cmdText, conn))
                 {
-                    RequestData r = new RequestData(dataReader, includeXml);
-                    Requests.Add(r);
+                    command.Parameters.AddWithValue("id", Id);
+
+                    using (SqlDataReader dataReader = command.ExecuteReader())
+                    {
+                        while (dataReader.Read())
+                        {
+                            RequestData r = new RequestData(dataReader, includeXml);
+                            Requests.Add(r);
+                        }
+                    }
                 }
-                dataReader.Close();
                 return true;
                 
             }
@@ -93,7 +96,7 @@ namespace Lanbezo.ITproWork.Core.Data
         public void AddParameters(SqlParameterCollection sqlParameterCollection)
         {
             sqlParameterCollection.AddWithValue("id", Id);
-            sqlParameterCollection.AddWithValue("user", User == null ? null : User.UserId);
+            sqlParameterCollection.AddWithValue("user", User == null ? (object) DBNull.Value : User.UserId);
             sqlParameterCollection.AddWithValue("tags", Tags ?? "");
             sqlParameterCollection.AddWithValue("desc", Description ?? "");
             sqlParameterCollection.AddWithValue("text", Text ?? "");

@@ -80,7 +80,7 @@ namespace Lanbezo.ITproWork.Core.Macros
         public MacroProject()
         {
             Language = "C#";
-            MainClass = "MacroHost";
+            MainClass = "Lanbezo.ITproWork.Core.Macros.Runtime.MacroHost";
             MainMethod = "Main";
             ReturnType = "void";
             ActiveConfiguration = "Debug";
