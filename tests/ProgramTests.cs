@@ -388,10 +388,12 @@ namespace ITproWork.Tests
             add.PerformClick();
             var edited = (Project) Ui.Field<PropertyGrid>(form, "propertyGrid_Project").SelectedObject;
             edited.Name = "Shop";
+            edited.Data["Repository"] = null;
             form.Dispose();
             Config.Save();
             Config.Load();
             Assert.Equal(new[] { "New project", "Shop" }, Config.Instance.Projects.Select(p => p.Name));
+            Assert.Null(Config.Instance.Projects[1].Data["Repository"]);
 
             form = new ProjectListForm();
             form.Show();

@@ -53,8 +53,9 @@ namespace Lanbezo.Utilities
 		{
 			if (_typeCache == null || _typeCache.Count == 0)
 			{
-				_typeCache = ReflectionUtils.GetTypesOf(typeof(Extension), false);
-				foreach(var type in _typeCache.ToArray())
+				_typeCache = new List<Type>(ReflectionUtils.GetTypesOf(typeof(Extension), false));
+				// The abstract bases are looked up among all types, as the list above holds none.
+				foreach(var type in ReflectionUtils.GetAllTypes().Where(t => t.IsSubclassOf(typeof(Extension))))
 				{
 					if (type.IsAbstract)
 					{

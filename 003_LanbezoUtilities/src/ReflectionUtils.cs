@@ -14,7 +14,7 @@ namespace Lanbezo.Utilities
 	{
 		private static readonly ILog Log = LogManager.GetLogger(typeof(ReflectionUtils));
 
-		private static readonly Dictionary< Type, List< Type > > TypeCache = new Dictionary< Type, List< Type > >();
+		private static readonly Dictionary< string, List< Type > > TypeCache = new Dictionary< string, List< Type > >();
 
 		private static readonly Dictionary< Type, List< Type > > ExternalTypeCache = new Dictionary< Type, List< Type > >();
 
@@ -54,7 +54,8 @@ namespace Lanbezo.Utilities
 		public static List< Type > GetTypesOf(Type baseType, bool serializableOnly, IEnumerable<string> additionalAssemblies = null)
 		{
 			List< Type > r;
-			if (TypeCache.TryGetValue(baseType, out r))
+			string key = baseType.AssemblyQualifiedName + "|" + serializableOnly + "|" + (additionalAssemblies == null ? "" : string.Join("|", additionalAssemblies));
+			if (TypeCache.TryGetValue(key, out r))
 				return r;
 
 			r = new List< Type >();
@@ -77,7 +78,7 @@ namespace Lanbezo.Utilities
 				{
 					try
 					{
-						Assembly ass = Assembly.ReflectionOnlyLoad(ad);
+						Assembly ass = Assembly.Load(ad);
 						if (ass == null) 
 							continue;
 						var adAss = ass.FullName;
@@ -94,13 +95,13 @@ namespace Lanbezo.Utilities
 					}
 				}
 			}
-			TypeCache[baseType] = r;
+			TypeCache[key] = r;
 			return r;
 		}
 
 		public static List<Type> GetAllTypesOf(Type baseType, bool serializableOnly, IEnumerable<string> assemblies = null)
 		{
-			var types = GetTypesOf(baseType, serializableOnly, assemblies);
+			var types = new List<Type>(GetTypesOf(baseType, serializableOnly, assemblies));
 			var types2 = GetExternalTypesOf(baseType, serializableOnly);
 			types.AddRange(types2);
 			return types;

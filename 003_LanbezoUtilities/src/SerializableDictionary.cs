@@ -67,7 +67,7 @@ namespace Lanbezo.Utilities
 			XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));
 			foreach (TKey key in this.Keys)
 			{
-                if (this[key].GetType().IsSerializable)
+                if (this[key] == null || this[key].GetType().IsSerializable)
                 {
 				        writer.WriteStartElement("item");
 
