@@ -11,7 +11,9 @@ namespace Lanbezo.ITproWork.Core.Controls
         public void Init(RequestActionList requestActions)
         {
             Tag = requestActions;
-            Controls.Clear();
+            // The old action controls are disposed, which also takes them out of the row.
+            while (Controls.Count > 0)
+                Controls[0].Dispose();
             foreach (RequestAction requestAction in requestActions)
             {
                 Control control = requestAction.CreateControl();
