@@ -546,11 +546,11 @@ namespace Lanbezo.ITproWork.WinFormsApp
                         {
                             // Invoke blocks until the UI thread has run the delegate, so the
                             // captured task and i still hold this iteration's values when it runs.
-                            listView_TasksAvailable.Invoke((MethodInvoker) (() => AddAvailableTaskToList2(task, i)));
+                            listView_TasksAvailable.Invoke((MethodInvoker) (() => AddAvailableTaskToListAndSelectFirst(task, i)));
                         }
                         else
                         {
-                            AddAvailableTaskToList2(task, i);
+                            AddAvailableTaskToListAndSelectFirst(task, i);
                         }
                         if (task.Id > _lastTaskId) _lastTaskId = task.Id;
                         i++;
@@ -567,7 +567,7 @@ namespace Lanbezo.ITproWork.WinFormsApp
         /// Adds the row and, for the first task of a batch (i == 0), selects it and scrolls to it.
         /// Because the list has MultiSelect off, this replaces the previous selection.
         /// </summary>
-        private void AddAvailableTaskToList2(TaskData task, int i)
+        private void AddAvailableTaskToListAndSelectFirst(TaskData task, int i)
         {
             var item = AddAvailableTaskToList(task);
             if (item != null && i == 0)

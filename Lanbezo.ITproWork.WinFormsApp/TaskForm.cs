@@ -110,7 +110,7 @@ namespace Lanbezo.ITproWork.WinFormsApp
 			UpdateDeadline();
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void button_OK_Click(object sender, EventArgs e)
 		{
 			// Only the title is validated: a 7-character title such as "Fix VPN" shows the error,
 			// leaves Task unchanged and keeps the form open.
@@ -1386,7 +1386,7 @@ namespace Lanbezo.ITproWork.WinFormsApp
 			this.button_OK.TabIndex = 0;
 			this.button_OK.Text = "OK";
 			this.button_OK.UseVisualStyleBackColor = true;
-			this.button_OK.Click += new System.EventHandler(this.button1_Click);
+			this.button_OK.Click += new System.EventHandler(this.button_OK_Click);
 			// 
 			// openFileDialog1
 			// 

@@ -15,7 +15,7 @@ namespace Lanbezo.Utilities
 			Type typeToDeserialize = null;
 
 			String[] args = assemblyName.Split(',');
-			String threadSaveAssemblyName = args[0];
+			String assemblySimpleName = args[0];
 
 			Assembly[] currAssemblies = AppDomain.CurrentDomain.GetAssemblies();
 			foreach ( Assembly dll in currAssemblies )
@@ -23,7 +23,7 @@ namespace Lanbezo.Utilities
 				if (dll.FullName != null)
 				{
 					string[] dllArgs = dll.FullName.Split(',');
-					if (threadSaveAssemblyName == dllArgs[0])
+					if (assemblySimpleName == dllArgs[0])
 					{
 						typeToDeserialize = dll.GetType(typeName);
 						break;
