@@ -46,8 +46,6 @@ namespace Lanbezo.ITproWork.Core.Controls
             requestActionListControl1.Init(Request.Actions);
         }
 
-        #region Block 1
-
         private void DisplayHeader()
         {
             requestHeaderControl1.Init(Request);
@@ -68,9 +66,6 @@ namespace Lanbezo.ITproWork.Core.Controls
                 ctrl.DisplayRequest(Request);
             }
         }
-        #endregion
-
-        #region Block 2
 
         private void DisplayResponse()
         {
@@ -86,7 +81,6 @@ namespace Lanbezo.ITproWork.Core.Controls
         {
             responseListControl1.FillResponses();
         }
-        #endregion
 
         protected override void Dispose(bool disposing)
         {
