@@ -643,8 +643,7 @@ namespace Lanbezo.ITproWork.WinFormsApp
 
         private void FocusLastUnrespondedRequest()
         {
-            var reqData = GetLastUnrespondedRequest();
-            FocusRequest(reqData);
+            FocusRequest(GetLastUnrespondedRequest());
         }
 
         /// <summary>
@@ -903,38 +902,34 @@ namespace Lanbezo.ITproWork.WinFormsApp
             // TaskData.
             if (listView_TasksSent.SelectedItems.Count != 1)
                 return null;
-            var task = listView_TasksSent.SelectedItems[0].Tag as TaskData;
-            return task;
+            return listView_TasksSent.SelectedItems[0].Tag as TaskData;
         }
 
         private TaskData GetSelectedTaskAvailable()
         {
             if (listView_TasksAvailable.SelectedItems.Count != 1)
                 return null;
-            var task = listView_TasksAvailable.SelectedItems[0].Tag as TaskData;
-            return task;
+            return listView_TasksAvailable.SelectedItems[0].Tag as TaskData;
         }
 
         private TaskData GetSelectedTaskActive()
         {
             if (listView_ActiveTasks.SelectedItems.Count != 1)
                 return null;
-            var task = listView_ActiveTasks.SelectedItems[0].Tag as TaskData;
-            return task;
+            return listView_ActiveTasks.SelectedItems[0].Tag as TaskData;
         }
 
         private RequestData CreateRequestData(Request request, int taskId)
         {
             // Stores the request's assembly-qualified type name together with its XML
             // serialization, so the exact Request subclass is named next to its data.
-            var requestData = new RequestData
+            return new RequestData
                 {
                     RequestType = request.GetType().AssemblyQualifiedName,
                     RequestXml = Utils.SerializeObject(request),
                     TaskId = taskId,
                     Text = request.Text
                 };
-            return requestData;
         }
 
         private void RefreshRequestsReceived()

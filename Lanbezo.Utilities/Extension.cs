@@ -184,8 +184,7 @@ namespace Lanbezo.Utilities
 
 		public override string ToString()
 		{
-			string s = this.GetType() + " { " + GetNamedInitializers() + " }";
-			return s;
+			return this.GetType() + " { " + GetNamedInitializers() + " }";
 		}
 
 		public string TypeStr()
@@ -193,8 +192,7 @@ namespace Lanbezo.Utilities
 			String t = this.GetType().ToString();
 			int idx = t.LastIndexOf(".");
 			t = t.Substring(0, idx); 			// remove class name
-			String t2 = this.GetType().ToString().Replace(t + ".", "");	// remove namespace
-			return t2;
+			return this.GetType().ToString().Replace(t + ".", "");	// remove namespace
 		}
 
 		public void CheckInitialized()

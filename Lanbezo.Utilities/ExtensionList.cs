@@ -147,8 +147,7 @@ namespace Lanbezo.Utilities
 
 		public override string ToString()
 		{
-			string s = "new " + this.GetType() + " { " + GetNamedInitializers() + " }";
-			return s;
+			return "new " + this.GetType() + " { " + GetNamedInitializers() + " }";
 		}
 
 		public string GetFieldValueString()

@@ -102,8 +102,7 @@ namespace Lanbezo.Utilities
 		public static List<Type> GetAllTypesOf(Type baseType, bool serializableOnly, IEnumerable<string> assemblies = null)
 		{
 			var types = new List<Type>(GetTypesOf(baseType, serializableOnly, assemblies));
-			var types2 = GetExternalTypesOf(baseType, serializableOnly);
-			types.AddRange(types2);
+			types.AddRange(GetExternalTypesOf(baseType, serializableOnly));
 			return types;
 		}
 

@@ -27,11 +27,9 @@ namespace Lanbezo.ITproWork.Core.Classes
         /// </summary>
         public String RenderAll()
         {
-            var s =
-                "<form method='post' enctype='multipart/form-data'>" +
+            return "<form method='post' enctype='multipart/form-data'>" +
                 Render() +
                 "</form>";
-            return s;
         }
     }
 }

@@ -93,8 +93,7 @@ namespace Lanbezo.ITproWork.Core.Macros
         {
             var macroHost = new MacroHost(context, MacroProject.CreateExpression("C#", expression));
             object result = macroHost.Eval(false, parameters);
-            string text = result == null ? "" : result.ToString();
-            return text;
+            return result == null ? "" : result.ToString();
         }
     }
 

@@ -8,8 +8,7 @@ namespace Lanbezo.ITproWork.Core.RequestActions
     {
         public override Control CreateControl()
         {
-            ButtonRequestActionControl ctrl = new ButtonRequestActionControl(this, "Accept", "Accept request: " + Request.DisplayName);
-            return ctrl;
+            return new ButtonRequestActionControl(this, "Accept", "Accept request: " + Request.DisplayName);
         }
 
         public override void Execute()
