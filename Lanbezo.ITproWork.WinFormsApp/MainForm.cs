@@ -318,22 +318,20 @@ namespace Lanbezo.ITproWork.WinFormsApp
                 if (task == null) return;
                 // Load the task:
                 Task taskObject = null;
-                // The wait cursor is shown only while the task is fetched and converted. The block
-                // ends before the dialog opens.
+                // The wait cursor is shown while the task is fetched and converted; the dialog's
+                // message loop sets the cursor back.
                 Cursor.Current = Cursors.WaitCursor;
-                {
-                    // Replaces the list's TaskData with a fresh copy from the service. The lambda
-                    // reads the old Id before the assignment takes effect. A null result makes the
-                    // handler return without a dialog.
-                    new Service<ITaskService>().Use(s => task = s.GetTask(Program.Session, task.Id), "");
-                    if (task != null)
-                        taskObject = Task.FromTaskData(task);
-                    if (taskObject == null)
-                        return;
-                    // The id is written onto the converted Task object after conversion, as the
-                    // string form of the TaskData's numeric id.
-                    taskObject.Id = task.Id.ToString();
-                }
+                // Replaces the list's TaskData with a fresh copy from the service. The lambda
+                // reads the old Id before the assignment takes effect. A null result makes the
+                // handler return without a dialog.
+                new Service<ITaskService>().Use(s => task = s.GetTask(Program.Session, task.Id), "");
+                if (task != null)
+                    taskObject = Task.FromTaskData(task);
+                if (taskObject == null)
+                    return;
+                // The id is written onto the converted Task object after conversion, as the
+                // string form of the TaskData's numeric id.
+                taskObject.Id = task.Id.ToString();
                 var form = new TaskForm(taskObject);
                 form.ShowDialog();
             }
@@ -683,31 +681,29 @@ namespace Lanbezo.ITproWork.WinFormsApp
                 // an error message is shown.
                 listView_TasksSent.Items.Clear();
                 Cursor.Current = Cursors.WaitCursor;
+                TaskData[] tasks = null;
+                new Service<ITaskService>().Use(s => tasks = s.ListSentTasks(Program.Session, false, 0, false), "");
+                if (tasks != null)
                 {
-                    TaskData[] tasks = null;
-                    new Service<ITaskService>().Use(s => tasks = s.ListSentTasks(Program.Session, false, 0, false), "");
-                    if (tasks != null)
+                    foreach (var task in tasks)
                     {
-                        foreach (var task in tasks)
-                        {
-                            ListViewItem item = listView_TasksSent.Items.Add(task.Title);
-                            // A row is shown in bold when its task has at least one unresponded
-                            // request id.
-                            item.Font = new Font(item.Font,
-                                                 task.UnrespondedRequestIds.Count > 0 ? FontStyle.Bold : FontStyle.Regular);
-                            // Shows year-month-day, three spaces, then hours and minutes in
-                            // 24-hour form, or an empty cell when there is no creation time.
-                            item.SubItems.Add(!task.Created.HasValue
-                                                  ? ""
-                                                  : (task.Created.Value.ToString("yyyy-MM-dd   HH:mm")));
-                            item.SubItems.Add(task.Price);
-                            item.SubItems.Add(task.Deadline);
-                            item.SubItems.Add(task.Tags);
+                        ListViewItem item = listView_TasksSent.Items.Add(task.Title);
+                        // A row is shown in bold when its task has at least one unresponded
+                        // request id.
+                        item.Font = new Font(item.Font,
+                                             task.UnrespondedRequestIds.Count > 0 ? FontStyle.Bold : FontStyle.Regular);
+                        // Shows year-month-day, three spaces, then hours and minutes in
+                        // 24-hour form, or an empty cell when there is no creation time.
+                        item.SubItems.Add(!task.Created.HasValue
+                                              ? ""
+                                              : (task.Created.Value.ToString("yyyy-MM-dd   HH:mm")));
+                        item.SubItems.Add(task.Price);
+                        item.SubItems.Add(task.Deadline);
+                        item.SubItems.Add(task.Tags);
 
-                            // The TaskData kept in Tag is what GetSelectedTaskSent and
-                            // GetLastUnrespondedRequest read back later.
-                            item.Tag = task;
-                        }
+                        // The TaskData kept in Tag is what GetSelectedTaskSent and
+                        // GetLastUnrespondedRequest read back later.
+                        item.Tag = task;
                     }
                 }
                 // After reloading, focuses the tab of the newest unresponded request, found from
@@ -731,23 +727,21 @@ namespace Lanbezo.ITproWork.WinFormsApp
             {
                 listView_ActiveTasks.Items.Clear();
                 Cursor.Current = Cursors.WaitCursor;
+                TaskData[] tasks = null;
+                new Service<ITaskService>().Use(s => tasks = s.ListActiveTasks(Program.Session, false, 0, false), "");
+                if (tasks != null)
                 {
-                    TaskData[] tasks = null;
-                    new Service<ITaskService>().Use(s => tasks = s.ListActiveTasks(Program.Session, false, 0, false), "");
-                    if (tasks != null)
+                    foreach (var task in tasks)
                     {
-                        foreach (var task in tasks)
-                        {
-                            ListViewItem item = listView_ActiveTasks.Items.Add(task.Title);
-                            item.SubItems.Add(!task.Created.HasValue
-                                                  ? ""
-                                                  : (task.Created.Value.ToString("yyyy-MM-dd   HH:mm")));
-                            item.SubItems.Add(task.Price);
-                            item.SubItems.Add(task.Deadline);
-                            item.SubItems.Add(task.Tags);
+                        ListViewItem item = listView_ActiveTasks.Items.Add(task.Title);
+                        item.SubItems.Add(!task.Created.HasValue
+                                              ? ""
+                                              : (task.Created.Value.ToString("yyyy-MM-dd   HH:mm")));
+                        item.SubItems.Add(task.Price);
+                        item.SubItems.Add(task.Deadline);
+                        item.SubItems.Add(task.Tags);
 
-                            item.Tag = task;
-                        }
+                        item.Tag = task;
                     }
                 }
             }
@@ -763,17 +757,15 @@ namespace Lanbezo.ITproWork.WinFormsApp
             {
                 listView_TasksAvailable.Items.Clear();
                 Cursor.Current = Cursors.WaitCursor;
+                TaskData[] tasks = null;
+                new Service<ITaskService>().Use(s => tasks = s.ListAvailableTasks(Program.Session, false, 0, false), "");
+                if (tasks != null)
                 {
-                    TaskData[] tasks = null;
-                    new Service<ITaskService>().Use(s => tasks = s.ListAvailableTasks(Program.Session, false, 0, false), "");
-                    if (tasks != null)
+                    foreach (var task in tasks)
                     {
-                        foreach (var task in tasks)
-                        {
-                            // Goes through the same row builder as the tasks wait handler, so rows
-                            // from a reload and rows from the wait look the same.
-                            AddAvailableTaskToList(task);
-                        }
+                        // Goes through the same row builder as the tasks wait handler, so rows
+                        // from a reload and rows from the wait look the same.
+                        AddAvailableTaskToList(task);
                     }
                 }
             }

@@ -157,24 +157,22 @@ namespace Lanbezo.ITproWork.WinFormsApp
 					var taskData = TaskData.FromTask(Task);
 					taskData.User = Program.UserId;
 
+					if (newTask)
 					{
-						if (newTask)
-						{
-							var taskConfirmForm = new TaskConfirmForm();
-							taskConfirmForm.Init(taskData);
-							// Cancelling confirmation returns without setting DialogResult, so the
-							// form stays open; Task already holds the copied field values at this
-							// point.
-							if(taskConfirmForm.ShowDialog() != DialogResult.OK) return;
-							new Service<ITaskService>().Use(s => s.AddTask(Program.Session, taskData));
-						}
-						else
-						{
-							// A non-numeric Id throws here and is handled by the catch below, so
-							// nothing is sent.
-							taskData.Id = int.Parse(Task.Id);
-							new Service<ITaskService>().Use(s => s.ModifyTask(Program.Session, taskData));
-						}
+						var taskConfirmForm = new TaskConfirmForm();
+						taskConfirmForm.Init(taskData);
+						// Cancelling confirmation returns without setting DialogResult, so the
+						// form stays open; Task already holds the copied field values at this
+						// point.
+						if(taskConfirmForm.ShowDialog() != DialogResult.OK) return;
+						new Service<ITaskService>().Use(s => s.AddTask(Program.Session, taskData));
+					}
+					else
+					{
+						// A non-numeric Id throws here and is handled by the catch below, so
+						// nothing is sent.
+						taskData.Id = int.Parse(Task.Id);
+						new Service<ITaskService>().Use(s => s.ModifyTask(Program.Session, taskData));
 					}
 
 					// Setting DialogResult closes the modal form once this handler returns, after
